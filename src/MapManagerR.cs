@@ -134,7 +134,7 @@ public class MapManagerR  {
 	}
 	
 	public void CreateMap(){
-		
+		Object.Instantiate(GetCurMap().getPref());
 	}
 	public void ClearAllMaps(){
 		
