@@ -6,10 +6,10 @@ public class MapManagerR  {
     public MapR curUnlockMap;
     
     public ArrayList maps = new ArrayList();
-		int curMapIndex1 = 3;
+		int curMapIndexValue = 3;
 		public int curMapIndex{
-			get{return curMapIndex1;}
-			set{curMapIndex1 = value;}
+			get{return curMapIndexValue;}
+			set{curMapIndexValue = value;}
 		}  
     
     /// <summary>
