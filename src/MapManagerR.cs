@@ -181,9 +181,7 @@ public class MapManagerR  {
 
     // Levels repeat every ten, so level 1 and level 11 both give 9 + 1 = 10. A level of 0 or below
     // gives a negative remainder and indexes outside the table.
-    int t = ((level-1)%10);
-
-	return mapMaping[t]+1;
+	return mapMaping[(level-1)%mapMaping.Length]+1;
     }
     
 }
