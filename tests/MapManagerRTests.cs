@@ -6,8 +6,8 @@ public class MapManagerRTests {
     MapManagerR manager = new MapManagerR();
 
     GameObject[] pairMaps(){
-        GameObject[] objects = new GameObject[5];
-        for(int i = 0; i < 5; i++) objects[i] = new GameObject("map" + i) { tag = "MAP" };
+        GameObject[] objects = new GameObject[manager.maps.Count];
+        for(int i = 0; i < objects.Length; i++) objects[i] = new GameObject("map" + i) { tag = "MAP" };
         manager.setMapsRref(objects);
         return objects;
     }
